@@ -58,18 +58,6 @@ public class ball_movement : MonoBehaviour
         float moveLeft = left ? 1 : -1;
         float moveUp = Random.Range(-2f, 2f);
 
-        // plWin still holds the previous value here, so the point that reaches 10 serves once
-        // more; later triggers leave the ball still.
-        if (plWin == false) {
-            if (moveUp == 0)
-            {
-                moveUp = 1;
-            }
-            rb.linearVelocity = new Vector2(moveLeft * speed, moveUp * speed);
-        } else {
-            rb.linearVelocity = new Vector2(0, 0);
-        }
-
         // Hitting the left wall scores for player 2.
         if (collision.gameObject.name == "wall l")
         {
@@ -89,6 +77,16 @@ public class ball_movement : MonoBehaviour
             {
                 plWin = true;
             }
+        }
+
+        if (plWin == false) {
+            if (moveUp == 0)
+            {
+                moveUp = 1;
+            }
+            rb.linearVelocity = new Vector2(moveLeft * speed, moveUp * speed);
+        } else {
+            rb.linearVelocity = new Vector2(0, 0);
         }
 
         if (p1 == 10)

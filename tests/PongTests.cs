@@ -35,6 +35,17 @@ public class PongTests
     }
 
     [Fact]
+    public void TenthPointWinsAndStopsTheBall()
+    {
+        for (int i = 0; i < 9; i++)
+        {
+            Host.Frame("wall l");
+        }
+        Assert.False(Host.ball.gameOver.activeSelf);
+        Assert.Equal("0-10 ball 0,0 paddle 0 player 2 has won", Host.Frame("wall l"));
+    }
+
+    [Fact]
     public void PaddleFollowsInput()
     {
         Assert.EndsWith("paddle 8", Host.Frame("w"));
